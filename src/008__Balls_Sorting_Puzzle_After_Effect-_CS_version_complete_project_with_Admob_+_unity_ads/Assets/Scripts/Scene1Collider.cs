@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using tk2dRuntime.TileMap;
 public class Scene1Collider : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
