@@ -76,6 +76,22 @@ static class Stage
 		Find (on).SendMessage (method);
 	}
 
+	// Presses a next button: checks the click, the scene it loads and the ad it asks for.
+	public static void Next (string method, string scene, string ad, bool click = true)
+	{
+		AudioSource sound = Find ("ClickSound").GetComponent<AudioSource> ();
+		DorbeVan.requests.Clear ();
+		Press (method);
+		Assert.Equal (click, sound.isPlaying);
+		Assert.Equal (scene, Active ());
+		Assert.Equal (ad == null ? new string[0] : new[] { ad }, DorbeVan.requests);
+	}
+
+	public static void Stop (string name)
+	{
+		Find (name).GetComponent<ParticleSystem> ().Stop ();
+	}
+
 	public static bool Shown (string name)
 	{
 		return Find (name).GetComponent<SpriteRenderer> ().enabled;
