@@ -26,5 +26,12 @@ public class SFScene8 : MonoBehaviour {
 			bowlafterCollider.SetActive (true);
 		}
 	}
+
+	public void nextbtn()
+	{
+		GameObject.Find ("ClickSound").GetComponent<AudioSource> ().Play ();
+		SceneManager.LoadScene ("SFScene9");
+		DorbeVan.ShowChartboost ();
+	}
 		
 }
