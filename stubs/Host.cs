@@ -21,13 +21,17 @@ namespace UnityEngine
 			waiting.Add (coroutine);
 		}
 
-		// One frame: Start on the scripts that have not started, the clock, Update, then the coroutines that are due.
+		// One frame: Start on the scripts that have not started (and on those that their Start adds), the clock,
+		// Update, then the coroutines that are due.
 		public static void Frame ()
 		{
-			foreach (MonoBehaviour behaviour in Behaviours ()) {
-				if (!behaviour.started && Running (behaviour)) {
-					behaviour.started = true;
-					behaviour.Call ("Start");
+			List<MonoBehaviour> starting;
+			while ((starting = Behaviours ().FindAll (b => !b.started && Running (b))).Count > 0) {
+				foreach (MonoBehaviour behaviour in starting) {
+					if (!behaviour.started && Running (behaviour)) {
+						behaviour.started = true;
+						behaviour.Call ("Start");
+					}
 				}
 			}
 			frames++;
