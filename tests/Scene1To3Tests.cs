@@ -76,6 +76,17 @@ public class Scene1To3Tests
 	}
 
 	[Fact]
+	public void LeavingScene2BeforeTheRoadStopsEndsItsWait ()
+	{
+		Stage.Load ("SFScene2");
+		Stage.Make ("ClickSound");
+		Stage.Script<SFScene2> ();
+		Host.Run (1);
+		Stage.Next ("nextscene", "SFScene3", "Interstitial");
+		Host.Run (5);
+	}
+
+	[Fact]
 	public void LeathersArriveASecondApartThenTheFirstCanBeDragged ()
 	{
 		Stage.Load ("SFScene3");

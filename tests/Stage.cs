@@ -79,7 +79,9 @@ static class Stage
 	// Presses a next button: checks the click, the scene it loads and the ad it asks for.
 	public static void Next (string method, string scene, string ad, bool click = true)
 	{
-		AudioSource sound = Find ("ClickSound").GetComponent<AudioSource> ();
+		GameObject clickSound = Find ("ClickSound");
+		UnityEngine.Object.Destroy (clickSound.GetComponent<AudioSource> ());
+		AudioSource sound = clickSound.AddComponent<AudioSource> ();
 		DorbeVan.requests.Clear ();
 		Press (method);
 		Assert.Equal (click, sound.isPlaying);

@@ -34,7 +34,7 @@ public class SFScene16 : MonoBehaviour
 	public void nextbtn()
 	{
 		GameObject.Find ("ClickSound").GetComponent<AudioSource>().Play();
-		SceneManager.LoadScene ("SFSene17");
+		SceneManager.LoadScene ("SFScene17");
 		DorbeVan.ShowInterstitial ();
 	}
 	IEnumerator nextbtnshow()
