@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public static class Host
 	{
-		public const float frameTime = 1f / 60;
+		const float frameTime = 1f / 60;
 
 		// Game time in seconds, kept exact so that waits end on the frame they are due.
 		internal static double now;
