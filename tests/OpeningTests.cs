@@ -22,8 +22,7 @@ public class OpeningTests
 		truck.enabled = false;
 		Stage.Make ("back", "tyre-front", "ball2", "ball1", "ball", "pack", "pack1", "pack2", "pack3", "pack4", "pack5", "pack6",
 			"char", "close-eye", "title", "play", "VfxStarsFourPointsColor", "VfxStarsFourPointsColor (1)", "VfxStarsFourPointsColor (2)");
-		Stage.Find ("back").GetComponent<Animator> ().enabled = true;
-		Stage.Find ("tyre-front").GetComponent<Animator> ().enabled = true;
+		Stage.Animate ("back", "tyre-front");
 		Stage.Script<SFmainScene> ();
 
 		Host.Run (0.9f);

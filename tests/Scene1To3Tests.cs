@@ -58,8 +58,7 @@ public class Scene1To3Tests
 
 		ScrollingScript road = Stage.Make ("bg1").AddComponent<ScrollingScript> ();
 		Stage.Make ("back", "tyre-front", "next1", "ClickSound", "VfxStarsFourPointsColor");
-		Stage.Find ("back").GetComponent<Animator> ().enabled = true;
-		Stage.Find ("tyre-front").GetComponent<Animator> ().enabled = true;
+		Stage.Animate ("back", "tyre-front");
 		Stage.Script<SFScene2> ();
 		Host.Run (3.9f);
 		Assert.True (road.enabled && Stage.Animated ("back"));
@@ -120,7 +119,7 @@ public class Scene1To3Tests
 		for (int i = 0; i <= 4; i++) {
 			string washed = "leather (" + (10 + i) + ")";
 			Stage.Open (Leather (i));
-			Stage.Find (Leather (i)).GetComponent<Animator> ().enabled = true;
+			Stage.Animate (Leather (i));
 			Stage.Find ("leathercollider").GetComponent<BoxCollider> ().enabled = false;
 			Stage.Touch (Leather (i), "tub");
 			Assert.False (Stage.Animated (Leather (i)) || Stage.Colliding (Leather (i)));

@@ -12,10 +12,9 @@ public class Scene5To8Tests
 		Stage.Make (Stage.Numbered ("{0}Football", 1, 20));
 		Stage.Make (Stage.Numbered ("daga1 ({0})", 1, 34));
 		Stage.Make ("button", "machine", "daga1", "ClickSound", "VfxStarsFourPointsColor");
-		foreach (string piece in new[] { "1", "2", "3", "button" }) {
-			Stage.Find (piece).GetComponent<SpriteRenderer> ().enabled = true;
+		Stage.Show ("1", "2", "3", "button");
+		foreach (string piece in new[] { "1", "2", "3", "button" })
 			Stage.Open (piece);
-		}
 		SFScene5 scene = Stage.Script<SFScene5> ();
 		scene.next = Stage.Make ("next", false);
 
@@ -105,8 +104,8 @@ public class Scene5To8Tests
 		Stage.Make ("blackgridbutton", "VfxStarsFourPointsColor");
 		bool onBlack = ball.EndsWith ("balk");
 		string[] balls = Stage.Numbered (onBlack ? "ball ({0})balk" : "ball ({0})", 1, 5);
-		foreach (string name in balls)
-			Stage.Make (name).GetComponent<SpriteRenderer> ().enabled = true;
+		Stage.Make (balls);
+		Stage.Show (balls);
 		T script = Stage.Script<T> ("ballcollider");
 		GameObject next = Stage.Make ("next", false);
 		if (onBlack)

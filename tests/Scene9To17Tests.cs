@@ -20,12 +20,6 @@ public class Scene9To17Tests
 		return o.AddComponent<movebowl1> ();
 	}
 
-	static void Show (params string[] names)
-	{
-		foreach (string name in names)
-			Stage.Find (name).GetComponent<SpriteRenderer> ().enabled = true;
-	}
-
 	[Fact]
 	public void ConveyorMovesOnlyWhileItsScriptsAreOn ()
 	{
@@ -52,7 +46,7 @@ public class Scene9To17Tests
 		mainscene belt = Belt ();
 		movebowl1 bowl = Carried ("bowl (2)");
 		Stage.Make ("top", "front", "water", "VfxStarsFourPointsColor");
-		Show ("front", "water");
+		Stage.Show ("front", "water");
 		Stage.Open ("top");
 		SFScene9 scene = Stage.Script<SFScene9> ();
 		scene.top = Stage.Find ("top");
@@ -87,7 +81,7 @@ public class Scene9To17Tests
 		Carried ("bowl (3)");
 		Stage.Open ("bowl (3)");
 		Stage.Make ("Vector Smart Object copy 3", "handindication", "front", "water", "top (1)", "VfxStarsFourPointsColor", "ClickSound");
-		Show ("front", "water", "top (1)");
+		Stage.Show ("front", "water", "top (1)");
 		SFScene10 scene = Stage.Script<SFScene10> ();
 		scene.bowl4 = Stage.Make ("bowl4", false);
 		scene.next = Stage.Make ("next", false);
@@ -122,7 +116,7 @@ public class Scene9To17Tests
 		movebowl1 bowl = Carried ("bowl");
 		Stage.Make ("glue", "glue-layer", "pin1", "pin", "footballColider", "bowl-1", "glue (1)", "glue-layer (1)", "glue-layer (2)", "ball1", "ball1 (1)",
 			"white copy 2", "VfxStarsFourPointsColor", "ClickSound");
-		Show ("pin1", "ball1");
+		Stage.Show ("pin1", "ball1");
 		Stage.Open ("pin1");
 		Stage.Open ("glue (1)");
 		Stage.Open ("ball1");
@@ -182,7 +176,7 @@ public class Scene9To17Tests
 	{
 		Stage.Load ("SFScene12");
 		Stage.Make ("pump", "pump1", "start", "stop", "VfxStarsFourPointsColor", "ClickSound");
-		Stage.Find ("pump").GetComponent<Animator> ().enabled = true;
+		Stage.Animate ("pump");
 		Stage.Find ("pump").GetComponent<tk2dButton> ().enabled = true;
 		Stage.Open ("pump1");
 		SFScene12 scene = Stage.Script<SFScene12> ();
@@ -220,7 +214,7 @@ public class Scene9To17Tests
 	{
 		Stage.Load ("SFScene13");
 		Stage.Make ("start", "stop", "machine1", "machine11", "machine1 (1)", "machine11 (1)", "VfxStarsFourPointsColor", "ClickSound");
-		Show ("machine1", "machine11");
+		Stage.Show ("machine1", "machine11");
 		SFScene13 scene = Stage.Script<SFScene13> ();
 		scene.football = Stage.Make ("football");
 		scene.football.transform.localScale = new Vector3 (0.89929f, 0.82982f, 1);
@@ -326,7 +320,7 @@ public class Scene9To17Tests
 	{
 		Stage.Load ("SFScene16");
 		Stage.Make ("hand", "box", "VfxStarsFourPointsColor", "ClickSound");
-		Show ("hand");
+		Stage.Show ("hand");
 		Stage.Open ("box");
 		SFScene16 scene = Stage.Script<SFScene16> ();
 		scene.ball = Stage.Make ("ball");
@@ -348,8 +342,7 @@ public class Scene9To17Tests
 		Stage.Load ("SFScene17");
 		ScrollingScript road = Stage.Make ("bg1 (1)").AddComponent<ScrollingScript> ();
 		Stage.Make ("back", "tyre-front", "VfxStarsFourPointsColor", "ClickSound");
-		Stage.Find ("back").GetComponent<Animator> ().enabled = true;
-		Stage.Find ("tyre-front").GetComponent<Animator> ().enabled = true;
+		Stage.Animate ("back", "tyre-front");
 		SFScene17 scene = Stage.Script<SFScene17> ();
 		scene.home = Stage.Make ("home", false);
 		scene.replay = Stage.Make ("replay", false);

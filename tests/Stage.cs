@@ -89,6 +89,19 @@ static class Stage
 		Assert.Equal (ad == null ? new string[0] : new[] { ad }, DorbeVan.requests);
 	}
 
+	// Turns on what the scene starts shown or animated.
+	public static void Show (params string[] names)
+	{
+		foreach (string name in names)
+			Find (name).GetComponent<SpriteRenderer> ().enabled = true;
+	}
+
+	public static void Animate (params string[] names)
+	{
+		foreach (string name in names)
+			Find (name).GetComponent<Animator> ().enabled = true;
+	}
+
 	public static void Stop (string name)
 	{
 		Find (name).GetComponent<ParticleSystem> ().Stop ();
