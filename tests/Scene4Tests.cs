@@ -26,7 +26,6 @@ public class Scene4Tests
 			"cutter", "cutterbtn (2)", "cutterbtn (3)", "cutterbtn (4)", "next1", "ClickSound", "VfxStarsFourPointsColor");
 		Stage.Make (Stage.Numbered ("cuttercuttingShape{0}", 1, 4));
 		Stage.Make (Stage.Numbered ("cuttershape{0}", 1, 4));
-		Stage.Open ("cuttershape1");
 		scene = Stage.Script<SFScene4> ();
 		scene.chalk = Chalk ("chalk (2)");
 		scene.chalk2 = Chalk ("chalk (2ndC)");
@@ -114,7 +113,7 @@ public class Scene4Tests
 		AllOff (shape1Chalk);
 
 		Stage.Press ("cutterbtn");
-		Assert.True (Stage.Shown ("cuttercuttingShape1"));
+		Assert.True (Stage.Shown ("cuttercuttingShape1") && Stage.Colliding ("cuttercuttingShape1"));
 		Cut ("cuttershape1", shape1Chalk, shape1Cut);
 		Assert.False (Stage.Shown ("leather1") || Stage.Shown ("cuttercuttingShape1") || Stage.Colliding ("cuttershape1"));
 		Assert.True (Stage.Shown ("leather2"));

@@ -34,6 +34,8 @@ public class SFScene4 : MonoBehaviour
     {
         GameObject.Find("ClickSound").GetComponent<AudioSource>().Play();
         GameObject.Find("cuttercuttingShape1").GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find("cuttercuttingShape1").GetComponent<BoxCollider>().enabled = true;
+        GameObject.Find("cuttershape1").GetComponent<BoxCollider>().enabled = true;
     }
     public void cutterbtn2()
     {
