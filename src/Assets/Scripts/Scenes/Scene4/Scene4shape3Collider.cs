@@ -4,10 +4,6 @@ using UnityEngine.UI;
 
 public class Scene4shape3Collider : MonoBehaviour {
 	
-	public Scene4shape3Collider ()
-	{
-	}
-
 	void Start () {
 	
 	}
